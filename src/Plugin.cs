@@ -25,13 +25,13 @@ namespace NoCooldownAirDash
             [HarmonyTranspiler]
             public static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions)
             {
-                var h = new List<CodeInstruction>(instructions);
+                var codes = new List<CodeInstruction>(instructions);
                 int firstIndexToRemove = -1;
-                int lastIndexToRemove = h.Count - 1;
+                int lastIndexToRemove = codes.Count - 1;
 
-                for (int i = 0; i < h.Count; i++)
+                for (int i = 0; i < codes.Count; i++)
                 {
-                    if (h[i].opcode == OpCodes.Stfld)
+                    if (codes[i].opcode == OpCodes.Stfld)
                     {
                         firstIndexToRemove = i + 1;
                         break;
@@ -44,10 +44,10 @@ namespace NoCooldownAirDash
                     // Removes everything after the first stfld up to, but not including, the final
                     // instruction, which stays. Example: 20 instructions with stfld at 3 drop
                     // indices 4 to 18 and keep 19.
-                    h.RemoveRange(firstIndexToRemove, lastIndexToRemove - firstIndexToRemove);
+                    codes.RemoveRange(firstIndexToRemove, lastIndexToRemove - firstIndexToRemove);
                 }
 
-                return h.AsEnumerable();
+                return codes.AsEnumerable();
             }
         }
 
@@ -57,11 +57,11 @@ namespace NoCooldownAirDash
             [HarmonyTranspiler]
             public static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions)
             {
-                var h = new List<CodeInstruction>(instructions);
+                var codes = new List<CodeInstruction>(instructions);
                 // Overwrites the instruction just before the final one so it pushes the constant
                 // 1. Needs at least two instructions.
-                h[h.Count - 2].opcode = OpCodes.Ldc_I4_1;
-                return h.AsEnumerable();
+                codes[codes.Count - 2].opcode = OpCodes.Ldc_I4_1;
+                return codes.AsEnumerable();
             }
         }
     }
