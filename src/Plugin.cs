@@ -27,7 +27,7 @@ namespace NoCooldownAirDash
             {
                 var codes = new List<CodeInstruction>(instructions);
                 int firstIndexToRemove = -1;
-                int lastIndexToRemove = codes.Count - 1;
+                int finalIndex = codes.Count - 1;
 
                 for (int i = 0; i < codes.Count; i++)
                 {
@@ -39,12 +39,12 @@ namespace NoCooldownAirDash
                 }
 
                 // With no stfld found, the body is returned unchanged.
-                if (firstIndexToRemove != -1 && lastIndexToRemove != -1)
+                if (firstIndexToRemove != -1 && finalIndex != -1)
                 {
                     // Removes everything after the first stfld up to, but not including, the final
                     // instruction, which stays. Example: 20 instructions with stfld at 3 drop
                     // indices 4 to 18 and keep 19.
-                    codes.RemoveRange(firstIndexToRemove, lastIndexToRemove - firstIndexToRemove);
+                    codes.RemoveRange(firstIndexToRemove, finalIndex - firstIndexToRemove);
                 }
 
                 return codes.AsEnumerable();
