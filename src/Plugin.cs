@@ -2,7 +2,6 @@ using BepInEx;
 using HarmonyLib;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection.Emit;
 using UnityEngine;
 
@@ -47,7 +46,7 @@ namespace NoCooldownAirDash
                     codes.RemoveRange(firstIndexToRemove, finalIndex - firstIndexToRemove);
                 }
 
-                return codes.AsEnumerable();
+                return codes;
             }
         }
 
@@ -61,7 +60,7 @@ namespace NoCooldownAirDash
                 // Overwrites the instruction just before the final one so it pushes the constant
                 // 1. Needs at least two instructions.
                 codes[codes.Count - 2].opcode = OpCodes.Ldc_I4_1;
-                return codes.AsEnumerable();
+                return codes;
             }
         }
     }
